@@ -1,0 +1,95 @@
+namespace CalculatorModule.ViewModels
+{
+    using System;
+    using CalculatorModule.Commands;
+    using CalculatorModule.Services;
+    using WebMvvm;
+    using WebMvvm.Commands;
+    using WebMvvm.Injection;
+
+    /// <summary>
+    /// View model for the multiply screen. X, Y and Result hold text as typed or shown; any change
+    /// to one raises PropertiesChanged once.
+    /// </summary>
+    public class MultiplyViewModel
+    {
+        private ObservableProperty<string> x;
+
+        private ObservableProperty<string> y;
+
+        private ObservableProperty<string> result;
+
+        private ICommand multiplyCommand;
+
+        /// <summary>
+        /// Parameterless form resolves the shared CalculatorService from the container, so
+        /// Module.Initialize must have registered it first.
+        /// </summary>
+        public MultiplyViewModel()
+            : this(ObjectContainer.Instance.Resolve<CalculatorService>())
+        {
+        }
+
+        public MultiplyViewModel(CalculatorService calculatorService)
+        {
+            // All three values start as "0", which is what the view renders before any input.
+            this.x = new ObservableProperty<string>("0");
+            this.x.PropertyChanged += this.OnPropertyChanged;
+
+            this.y = new ObservableProperty<string>("0");
+            this.y.PropertyChanged += this.OnPropertyChanged;
+
+            this.result = new ObservableProperty<string>("0");
+            this.result.PropertyChanged += this.OnPropertyChanged;
+
+            // The command is given this view model so it can read X and Y and write Result.
+            this.multiplyCommand = new MultiplyCommand(this, calculatorService);
+        }
+
+        public event EventHandler PropertiesChanged;
+
+        public ObservableProperty<string> X
+        {
+            get
+            {
+                return this.x;
+            }
+        }
+
+        public ObservableProperty<string> Y
+        {
+            get
+            {
+                return this.y;
+            }
+        }
+
+        public ObservableProperty<string> Result
+        {
+            get
+            {
+                return this.result;
+            }
+        }
+
+        public ICommand MultiplyCommand
+        {
+            get
+            {
+                return this.multiplyCommand;
+            }
+        }
+
+        /// <summary>
+        /// Forwards every X, Y or Result change as one argument-free event; does nothing when no
+        /// handler is attached.
+        /// </summary>
+        private void OnPropertyChanged(object sender, EventArgs e)
+        {
+            if (this.PropertiesChanged != null)
+            {
+                this.PropertiesChanged(this, EventArgs.Empty);
+            }
+        }
+    }
+}

@@ -1,0 +1,26 @@
+using FunctionModule.Services;
+using FunctionModule.Views;
+using Solbeza.Web;
+using Solbeza.Web.Injection;
+using Solbeza.Web.Navigation;
+using Resources;
+
+namespace FunctionModule
+{
+   /// <summary>
+   /// Registers the four pages and the calculator service for this module.
+   /// </summary>
+   public static class Module
+   {
+      public static void Initialize()
+      {
+         ObjectManager.Instance.RegisterType<IViewable, AddView>(ViewNames.FunctionModule.AddView);
+         ObjectManager.Instance.RegisterType<IViewable, SubtractView>(ViewNames.FunctionModule.SubtractView);
+         ObjectManager.Instance.RegisterType<IViewable, MultiplyView>(ViewNames.FunctionModule.MultiplyView);
+         ObjectManager.Instance.RegisterType<IViewable, DivideView>(ViewNames.FunctionModule.DivideView);        
+         // One shared CalculatorService instance; view models resolve it in their parameterless
+         // constructors, so this must run before any view is created.
+         ObjectManager.Instance.RegisterInstance(new CalculatorService());
+      }
+   }
+}

@@ -1,0 +1,10 @@
+using System;
+
+namespace Solbeza.Web
+{
+    public interface IObservable
+    {
+        event EventHandler ValueChanged;
+        object Value { get; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace Solbeza.Web
+{
+    public interface IViewable
+    {
+        void Render(Container container);
+    }
+}

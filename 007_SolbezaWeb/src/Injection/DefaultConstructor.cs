@@ -1,0 +1,4 @@
+namespace Solbeza.Web.Injection
+{
+    public delegate object DefaultConstructor();
+}
