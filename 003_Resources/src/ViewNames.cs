@@ -22,6 +22,14 @@ namespace Resources
             public static string MultiplyView = "FunctionModule.MultiplyView";
             public static string DivideView = "FunctionModule.DivideView";
         }
+
+        public static class CalculatorModule
+        {
+            public static string AddView = "CalculatorModule.AddView";
+            public static string SubtractView = "CalculatorModule.SubtractView";
+            public static string MultiplyView = "CalculatorModule.MultiplyView";
+            public static string DivideView = "CalculatorModule.DivideView";
+        }
     }
 
 }

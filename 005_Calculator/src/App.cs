@@ -1,4 +1,6 @@
 using Solbeza.Web;
+using Solbeza.Web.Regions;
+using Resources;
 
 
 namespace Calculator
@@ -11,6 +13,8 @@ namespace Calculator
             CommandModule.Module.Initialize();
             FunctionModule.Module.Initialize();
             CalculatorModule.Module.Initialize();
+            // The panel lists the commands that the modules added above.
+            RegionManager.DefaultManager.ShowInRegion<IViewable>(RegionNames.CalculatorModule.CommandRegion, ViewNames.CommandModule.CommandPanelView);
         }
     }
 }

@@ -2,8 +2,8 @@ using FunctionModule.Services;
 using FunctionModule.Views;
 using Solbeza.Web;
 using Solbeza.Web.Injection;
-using Solbeza.Web.Navigation;
 using Resources;
+using Resources.Interfaces;
 
 namespace FunctionModule
 {
@@ -21,6 +21,12 @@ namespace FunctionModule
          // One shared CalculatorService instance; view models resolve it in their parameterless
          // constructors, so this must run before any view is created.
          ObjectManager.Instance.RegisterInstance(new CalculatorService());
+
+         IViewInjectionService viewInjectionService = ObjectManager.Instance.Resolve<IViewInjectionService>();
+         viewInjectionService.AddCommand("Add (service)", RegionNames.CalculatorModule.CalculatorRegion, ViewNames.FunctionModule.AddView);
+         viewInjectionService.AddCommand("Subtract (service)", RegionNames.CalculatorModule.CalculatorRegion, ViewNames.FunctionModule.SubtractView);
+         viewInjectionService.AddCommand("Multiply (service)", RegionNames.CalculatorModule.CalculatorRegion, ViewNames.FunctionModule.MultiplyView);
+         viewInjectionService.AddCommand("Divide (service)", RegionNames.CalculatorModule.CalculatorRegion, ViewNames.FunctionModule.DivideView);
       }
    }
 }

@@ -1,5 +1,5 @@
 using System;
-using WebMvvm.Commands;
+using Solbeza.Web.Commands;
 using CalculatorModule.Services;
 using CalculatorModule.ViewModels;
 

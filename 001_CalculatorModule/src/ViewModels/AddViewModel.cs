@@ -1,9 +1,9 @@
 using CalculatorModule.Commands;
 using CalculatorModule.Services;
 using System;
-using WebMvvm;
-using WebMvvm.Commands;
-using WebMvvm.Injection;
+using Solbeza.Web;
+using Solbeza.Web.Commands;
+using Solbeza.Web.Injection;
 
 namespace CalculatorModule.ViewModels {
    public class AddViewModel {
@@ -13,19 +13,19 @@ namespace CalculatorModule.ViewModels {
       private ICommand addCommand;
 
       /// <summary>
-      /// The parameterless constructor takes its CalculatorService from the shared ObjectContainer.
+      /// The parameterless constructor takes its CalculatorService from the shared ObjectManager.
       /// </summary>
-      public AddViewModel() : this(ObjectContainer.Instance.Resolve<CalculatorService>()) { }
+      public AddViewModel() : this(ObjectManager.Instance.Resolve<CalculatorService>()) { }
       
       public AddViewModel(CalculatorService calculatorService) {
          // All three values are held as strings and start as "0", so a view renders zeros before
          // any input.
          this.x = new ObservableProperty<string>("0");
-         this.x.PropertyChanged += OnPropertyChanged;
+         this.x.ValueChanged += OnPropertyChanged;
          this.y = new ObservableProperty<string>("0");
-         this.y.PropertyChanged += OnPropertyChanged;
+         this.y.ValueChanged += OnPropertyChanged;
          this.result = new ObservableProperty<string>("0");
-         this.result.PropertyChanged += OnPropertyChanged;
+         this.result.ValueChanged += OnPropertyChanged;
          // The command receives this view model.
          this.addCommand = new AddCommand(this, calculatorService);
       }

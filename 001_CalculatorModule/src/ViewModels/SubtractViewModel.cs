@@ -3,9 +3,9 @@ namespace CalculatorModule.ViewModels
     using System;
     using CalculatorModule.Commands;
     using CalculatorModule.Services;
-    using WebMvvm;
-    using WebMvvm.Commands;
-    using WebMvvm.Injection;
+    using Solbeza.Web;
+    using Solbeza.Web.Commands;
+    using Solbeza.Web.Injection;
 
     /// <summary>
     /// View model for the subtract screen. X, Y and Result hold text as typed or shown; any change
@@ -26,7 +26,7 @@ namespace CalculatorModule.ViewModels
         /// Module.Initialize must have registered it first.
         /// </summary>
         public SubtractViewModel()
-            : this(ObjectContainer.Instance.Resolve<CalculatorService>())
+            : this(ObjectManager.Instance.Resolve<CalculatorService>())
         {
         }
 
@@ -34,13 +34,13 @@ namespace CalculatorModule.ViewModels
         {
             // All three values start as "0", which is what the view renders before any input.
             this.x = new ObservableProperty<string>("0");
-            this.x.PropertyChanged += this.OnPropertyChanged;
+            this.x.ValueChanged += this.OnPropertyChanged;
 
             this.y = new ObservableProperty<string>("0");
-            this.y.PropertyChanged += this.OnPropertyChanged;
+            this.y.ValueChanged += this.OnPropertyChanged;
 
             this.result = new ObservableProperty<string>("0");
-            this.result.PropertyChanged += this.OnPropertyChanged;
+            this.result.ValueChanged += this.OnPropertyChanged;
 
             // The command is given this view model so it can read X and Y and write Result.
             this.subtractCommand = new SubtractCommand(this, calculatorService);

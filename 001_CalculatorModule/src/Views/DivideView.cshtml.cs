@@ -2,42 +2,17 @@ namespace CalculatorModule.Views
 {
     using System.Html;
     using CalculatorModule.ViewModels;
-    using WebMvvm.Binding;
-    using WebMvvm.Html;
-    using WebMvvm.Razor;
+    using Solbeza.Web.Razor;
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("RazorGenerator", "1.4.1.0")]
     public class DivideView : BrowserView<DivideViewModel>
     {
-        protected DataBindingHandler resultBindingHandler;
-
         protected override void OnRendered()
         {
-            {
-                var inputX = (InputElement)Window.Instance.Document.GetElementById(this.GetId("inputX"));
-                inputX.SubscribeToEvent("change", new DataBindingHandler(() => this.Model.X.Value = inputX.Value));
-            }
-
-            {
-                var inputY = (InputElement)Window.Instance.Document.GetElementById(this.GetId("inputY"));
-                inputY.SubscribeToEvent("change", new DataBindingHandler(() => this.Model.Y.Value = inputY.Value));
-            }
-
-            {
-                if (this.resultBindingHandler != null)
-                {
-                    this.Model.Result.PropertyChanged -= this.resultBindingHandler.HandleEvent;
-                }
-
-                var result = (InputElement)Window.Instance.Document.GetElementById(this.GetId("result"));
-                this.resultBindingHandler = new DataBindingHandler(() => result.Value = this.Model.Result.Value);
-                this.Model.Result.PropertyChanged += this.resultBindingHandler.HandleEvent;
-            }
-
-            {
-                var divide = Window.Instance.Document.GetElementById(this.GetId("divide"));
-                divide.SubscribeToEvent("click", new CommandBindingHandler(this.Model.DivideCommand, divide));
-            }
+            this.Bind(this.GetId("inputX"), "value", this.ViewModel.X);
+            this.Bind(this.GetId("inputY"), "value", this.ViewModel.Y);
+            this.Bind(this.GetId("result"), "value", this.ViewModel.Result);
+            this.Bind(this.GetId("divide"), "click", this.ViewModel.DivideCommand);
         }
 
         #pragma warning disable 1591
@@ -60,7 +35,7 @@ WriteLiteral("    \r\n\r\n<table>\r\n   <tr>\r\n      <td>\r\n         <input ty
             WriteLiteral("\" value=\"");
 
 
-            Write(this.Model.X.Value);
+            Write(this.ViewModel.X.Value);
 
             WriteLiteral("\"/>\r\n      </td>\r\n   </tr>\r\n   <tr>\r\n      <td>\r\n         / <input type=\"text" +
 "\" id=\"");
@@ -71,7 +46,7 @@ WriteLiteral("    \r\n\r\n<table>\r\n   <tr>\r\n      <td>\r\n         <input ty
             WriteLiteral("\" value=\"");
 
 
-            Write(this.Model.Y.Value);
+            Write(this.ViewModel.Y.Value);
 
             WriteLiteral("\"/>\r\n      </td>\r\n   </tr>\r\n   <tr>\r\n      <td>\r\n         = <input type=\"tex" +
 "t\" id=\"");
@@ -82,7 +57,7 @@ WriteLiteral("    \r\n\r\n<table>\r\n   <tr>\r\n      <td>\r\n         <input ty
             WriteLiteral("\" value=\"");
 
 
-            Write(this.Model.Result.Value);
+            Write(this.ViewModel.Result.Value);
 
             WriteLiteral("\"/>\r\n      </td>\r\n   </tr>\r\n   <tr>\r\n      <td>\r\n         <input type=\"" +
 "button\" id=\"");

@@ -20,6 +20,7 @@ namespace Resources.Validation
 
         protected override void OnValueChanged()
         {
+            double number;
             // Order matters: the null and type checks must run before the string cast, and the
             // empty check before parsing.
             if (Observable.Value == null)
@@ -28,7 +29,7 @@ namespace Resources.Validation
                 Message = "Value invalid type";
             else if (String.IsNullOrEmpty((string)Observable.Value))
                 Message = "Required field";
-            else if (Double.IsNaN(double.Parse((string)Observable.Value)))
+            else if (!double.TryParse((string)Observable.Value, out number) || Double.IsNaN(number))
                 Message = "Not a number";
             else Message = "";
         }

@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 
 using System.Html;
-using System.Html.Media.Graphics;
 using System.Runtime.CompilerServices;
 using Solbeza.Web;
 using Solbeza.Web.Commands;

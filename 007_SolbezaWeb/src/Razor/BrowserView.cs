@@ -4,7 +4,6 @@ using System.Linq;
 using System.Text;
 
 using System.Html;
-using System.Html.Media.Graphics;
 using System.Runtime.CompilerServices;
 using Solbeza.Web;
 using Solbeza.Web.Commands;
@@ -20,6 +19,7 @@ namespace Solbeza.Web.Razor
         private List<Region> regions = new List<Region>();
         private Container container = null;
         private Dictionary<string, Binder> binders = new Dictionary<string, Binder>();
+        private static Random random = new Random();
 
         protected BrowserView()
         {
@@ -375,7 +375,7 @@ namespace Solbeza.Web.Razor
 
         private string GetHexString()
         {
-            return string.Format("{0:X}", Math.Floor(Math.Random() * 0x10000));
+            return string.Format("{0:X}", random.Next(0x10000));
         }
 
         #endregion

@@ -1,0 +1,8 @@
+using System;
+
+namespace Solbeza.Web
+{
+    public class ListChangedEventArgs<T> : EventArgs
+    {
+    }
+}
