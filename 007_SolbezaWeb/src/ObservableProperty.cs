@@ -115,7 +115,7 @@ namespace Solbeza.Web
             {
                 Value = (T)(object)s;
             }
-            else if (typeof(T).IsAssignableFrom(typeof(Enum)))
+            else if (typeof(Enum).IsAssignableFrom(typeof(T)))
             {
                 Value = (T)(object)Enum.Parse(typeof(T), s);
             }

@@ -1,3 +1,4 @@
+using System;
 using System.Html;
 
 namespace Solbeza.Web.Razor
@@ -8,6 +9,13 @@ namespace Solbeza.Web.Razor
     /// </summary>
     public abstract class Binder
     {
+        private Action<Element> bind;
+
+        protected Binder(Action<Element> bind)
+        {
+            this.bind = bind;
+        }
+
         /// <summary>
         /// The id attribute, written into the tag of the element to bind.
         /// </summary>
@@ -16,11 +24,9 @@ namespace Solbeza.Web.Razor
             return string.Format("id='{0}'", key);
         }
 
-        public abstract void Bind(string key);
-
-        protected Element GetElement(string key)
+        public void Bind(string key)
         {
-            return Document.Instance.GetElementById(key);
+            bind(Document.Instance.GetElementById(key));
         }
     }
 }

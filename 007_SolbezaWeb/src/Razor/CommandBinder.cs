@@ -1,3 +1,4 @@
+using System.Html;
 using Solbeza.Web.Commands;
 using Solbeza.Web.Html;
 
@@ -5,18 +6,12 @@ namespace Solbeza.Web.Razor
 {
     public class CommandBinder : Binder
     {
-        private string eventName;
-        private ICommand command;
-
         public CommandBinder(string eventName, ICommand command)
+            : base(delegate(Element element)
+            {
+                element.Bind(eventName, command);
+            })
         {
-            this.eventName = eventName;
-            this.command = command;
-        }
-
-        public override void Bind(string key)
-        {
-            GetElement(key).Bind(eventName, command);
         }
     }
 }

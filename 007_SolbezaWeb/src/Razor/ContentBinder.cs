@@ -1,3 +1,6 @@
+using System;
+using System.Html;
+
 namespace Solbeza.Web.Razor
 {
     /// <summary>
@@ -6,6 +9,11 @@ namespace Solbeza.Web.Razor
     /// </summary>
     public abstract class ContentBinder : Binder
     {
+        protected ContentBinder(Action<Element> bind)
+            : base(bind)
+        {
+        }
+
         public override string GetElementLocator(string key)
         {
             return string.Format("<span id='{0}'></span>", key);

@@ -5,18 +5,12 @@ namespace Solbeza.Web.Razor
 {
     public class ElementEventHandlerBinder : Binder
     {
-        private string eventName;
-        private ElementEventHandler handler;
-
         public ElementEventHandlerBinder(string eventName, ElementEventHandler handler)
+            : base(delegate(Element element)
+            {
+                element.Bind(eventName, handler);
+            })
         {
-            this.eventName = eventName;
-            this.handler = handler;
-        }
-
-        public override void Bind(string key)
-        {
-            GetElement(key).Bind(eventName, handler);
         }
     }
 }

@@ -5,18 +5,12 @@ namespace Solbeza.Web.Razor
 {
     public class ElementEventListenerBinder : Binder
     {
-        private string eventName;
-        private ElementEventListener handler;
-
-        public ElementEventListenerBinder(string eventName, ElementEventListener handler)
+        public ElementEventListenerBinder(string eventName, ElementEventListener listener)
+            : base(delegate(Element element)
+            {
+                element.Bind(eventName, listener);
+            })
         {
-            this.eventName = eventName;
-            this.handler = handler;
-        }
-
-        public override void Bind(string key)
-        {
-            GetElement(key).Bind(eventName, handler);
         }
     }
 }

@@ -5,18 +5,12 @@ namespace Solbeza.Web.Razor
 {
     public class InterfaceElementEventHandlerBinder : Binder
     {
-        private string eventName;
-        private IElementEventHandler handler;
-
         public InterfaceElementEventHandlerBinder(string eventName, IElementEventHandler handler)
+            : base(delegate(Element element)
+            {
+                element.Bind(eventName, handler);
+            })
         {
-            this.eventName = eventName;
-            this.handler = handler;
-        }
-
-        public override void Bind(string key)
-        {
-            GetElement(key).Bind(eventName, handler);
         }
     }
 }

@@ -1,19 +1,16 @@
+using System.Html;
 using Solbeza.Web.Html;
 
 namespace Solbeza.Web.Razor
 {
     public class ObservableListContentBinder<T> : ContentBinder
     {
-        private ObservableList<T> list;
-
         public ObservableListContentBinder(ObservableList<T> list)
+            : base(delegate(Element element)
+            {
+                element.Bind(list);
+            })
         {
-            this.list = list;
-        }
-
-        public override void Bind(string key)
-        {
-            GetElement(key).Bind(list);
         }
     }
 }

@@ -5,22 +5,17 @@ using Solbeza.Web.Html;
 namespace Solbeza.Web.Razor
 {
     /// <summary>
-    /// Puts the property's current value in the content, then follows its changes.
+    /// Puts the property's current value in place, then follows its changes.
     /// </summary>
     public class ObservablePropertyContentBinder<T> : ContentBinder
     {
-        private ObservableProperty<T> property;
-
         public ObservablePropertyContentBinder(ObservableProperty<T> property)
+            : base(delegate(Element element)
+            {
+                jQuery.FromElement(element).Text(property.Value.ToString());
+                element.Bind(property);
+            })
         {
-            this.property = property;
-        }
-
-        public override void Bind(string key)
-        {
-            Element element = GetElement(key);
-            jQuery.FromElement(element).Text(property.Value.ToString());
-            element.Bind(property);
         }
     }
 }

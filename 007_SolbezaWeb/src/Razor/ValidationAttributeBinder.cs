@@ -1,21 +1,16 @@
+using System.Html;
 using Solbeza.Web.Html;
 
 namespace Solbeza.Web.Razor
 {
     public class ValidationAttributeBinder : Binder
     {
-        private string attribute;
-        private Validation validation;
-
         public ValidationAttributeBinder(string attribute, Validation validation)
+            : base(delegate(Element element)
+            {
+                element.Bind(attribute, validation);
+            })
         {
-            this.attribute = attribute;
-            this.validation = validation;
-        }
-
-        public override void Bind(string key)
-        {
-            GetElement(key).Bind(attribute, validation);
         }
     }
 }

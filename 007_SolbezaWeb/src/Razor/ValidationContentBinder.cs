@@ -1,19 +1,16 @@
+using System.Html;
 using Solbeza.Web.Html;
 
 namespace Solbeza.Web.Razor
 {
     public class ValidationContentBinder : ContentBinder
     {
-        private Validation validation;
-
         public ValidationContentBinder(Validation validation)
+            : base(delegate(Element element)
+            {
+                element.Bind(validation);
+            })
         {
-            this.validation = validation;
-        }
-
-        public override void Bind(string key)
-        {
-            GetElement(key).Bind(validation);
         }
     }
 }
