@@ -123,7 +123,7 @@ namespace Solbeza.Web
         
         public override string ToString()
         {
-            return value.ToString();
+            return value != null ? value.ToString() : string.Empty;
         }
 
         protected void OnValueChanged()

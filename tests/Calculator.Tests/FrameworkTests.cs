@@ -89,6 +89,9 @@ namespace Calculator.Tests
             Assert.Equal("1", Page.Value(0));
             Assert.Equal("2", p[0].TextContent);
             Assert.Equal("4", p[2].TextContent);
+            IElement heading = BrowserHost.Document.QuerySelector("h2");
+            Assert.Equal(model.Caption, heading.GetAttribute("title"));
+            Assert.Equal(model.Caption, heading.TextContent);
 
             Page.Type(0, "abc");
             Assert.Equal("abc", model.Text.Value);
@@ -170,6 +173,7 @@ namespace Calculator.Tests
             public CalculatedProperty<int> Doubled;
             public ProbeCommand Command = new ProbeCommand();
             public int Handled;
+            public string Caption = "<b>\"Tom & Jerry's\"</b>";
 
             public ProbeViewModel()
             {
@@ -189,6 +193,11 @@ namespace Calculator.Tests
                 WriteLiteral("<p " + Binding("title", ViewModel.List) + ">" + Binding(ViewModel.List) + "</p>");
                 WriteLiteral("<p " + Binding("title", ViewModel.Doubled) + ">" + Binding(ViewModel.Doubled) + "</p>");
                 WriteLiteral("<p " + Binding("title", ViewModel.Text.Validation) + ">" + Binding(ViewModel.Text.Validation) + "</p>");
+                WriteLiteral("<h2 title=\"");
+                Write(ViewModel.Caption);
+                WriteLiteral("\">");
+                Write(ViewModel.Caption);
+                WriteLiteral("</h2>");
                 Write(RenderRegion("Tests.Inner"));
             }
         }

@@ -326,7 +326,7 @@ namespace Solbeza.Web.Razor
             {
                 regions.Add(region);
             }
-            return string.Format("<div id='{0}' />", region.FullName);
+            return region != null ? string.Format("<div id='{0}' />", region.FullName) : string.Empty;
         }
 
         protected void Refresh()
@@ -349,9 +349,17 @@ namespace Solbeza.Web.Razor
             stringBuilder.Append(o);
         }
 
+        /// <summary>
+        /// Writes a value encoded as text; the markup of this view's bindings and regions goes out as it is.
+        /// </summary>
         protected void Write(object o)
         {
-            stringBuilder.Append(o);
+            string s = string.Format("{0}", o);
+            if (!IsOwnMarkup(s))
+            {
+                s = s.Replace("&", "&amp;").Replace("<", "&lt;").Replace(">", "&gt;").Replace("\"", "&quot;").Replace("'", "&#39;");
+            }
+            stringBuilder.Append(s);
         }
 
             
@@ -371,6 +379,12 @@ namespace Solbeza.Web.Razor
             }
 
             return key;
+        }
+
+        private bool IsOwnMarkup(string s)
+        {
+            return binders.Keys.Any(key => binders[key].GetElementLocator(key) == s)
+                || regions.Any(region => string.Format("<div id='{0}' />", region.FullName) == s);
         }
 
         private string GetHexString()
