@@ -326,7 +326,7 @@ namespace Solbeza.Web.Razor
             {
                 regions.Add(region);
             }
-            return region != null ? string.Format("<div id='{0}' />", region.FullName) : string.Empty;
+            return region != null ? GetRegionElement(region) : string.Empty;
         }
 
         protected void Refresh()
@@ -384,7 +384,12 @@ namespace Solbeza.Web.Razor
         private bool IsOwnMarkup(string s)
         {
             return binders.Keys.Any(key => binders[key].GetElementLocator(key) == s)
-                || regions.Any(region => string.Format("<div id='{0}' />", region.FullName) == s);
+                || regions.Any(region => GetRegionElement(region) == s);
+        }
+
+        private string GetRegionElement(Region region)
+        {
+            return string.Format("<div id='{0}' />", region.FullName);
         }
 
         private string GetHexString()
