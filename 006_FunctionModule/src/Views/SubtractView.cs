@@ -17,15 +17,15 @@ namespace FunctionModule.Views
          this.WriteLiteral("\r\n");
          this.WriteLiteral("\r\n");
          this.WriteLiteral("    \r\n\r\n<table>\r\n   <tr>\r\n      <td>\r\n         <input type=\"text\" ");
-         this.Write(this.Binding<string>("value", this.ViewModel.X, "", "change", true, true));
+         this.Write(this.Binding("value", this.ViewModel.X));
          this.WriteLiteral(" />\r\n      </td>\r\n      <td>\r\n         <div style=\"color:Red;\">");
          this.Write(this.Binding(this.ViewModel.X.Validation));
          this.WriteLiteral("</div>\r\n      </td>\r\n   </tr>\r\n   <tr>\r\n      <td>\r\n         - <input type=\"text\" ");
-         this.Write(this.Binding<string>("value", this.ViewModel.Y, "", "change", true, true));
+         this.Write(this.Binding("value", this.ViewModel.Y));
          this.WriteLiteral("/>\r\n      </td>\r\n      <td>\r\n         <div style=\"color:Red;\">");
          this.Write(this.Binding(this.ViewModel.Y.Validation));
          this.WriteLiteral("</div>\r\n      </td>\r\n   </tr>\r\n   <tr>\r\n      <td>\r\n         = <input type=\"text\" ");
-         this.Write(this.Binding<string>("value", this.ViewModel.Result, "", "change", true, true));
+         this.Write(this.Binding("value", this.ViewModel.Result));
          this.WriteLiteral("/>\r\n      </td>\r\n   </tr>\r\n   <tr>\r\n      <td>\r\n         <input type=\"button\" value=\"Subtract\" ");
          this.Write(this.Binding("click", this.ViewModel.SubtractCommand));
          this.WriteLiteral("/>\r\n      </td>\r\n   </tr>\r\n</table>");
