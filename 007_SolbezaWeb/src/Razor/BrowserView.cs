@@ -81,8 +81,7 @@ namespace Solbeza.Web.Razor
 
                 foreach (string key in binders.Keys)
                 {
-                    Binder binder = binders[key];
-                    binder.Bind(key);
+                    binders[key].Bind(key);
                 }
 
                 OnRendered();
