@@ -9,7 +9,8 @@ namespace Calculator
     {
         public override void InitializeModules()
         {
-            // Fixed start-up order: command handling, function library, then arithmetic engine.
+            // Fixed start-up order: the command service first, as the other two add commands to it;
+            // then the service screens and the local screens, in the order of their buttons.
             CommandModule.Module.Initialize();
             FunctionModule.Module.Initialize();
             CalculatorModule.Module.Initialize();
